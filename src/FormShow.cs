@@ -103,6 +103,7 @@ namespace QQGameRecord
                 // The item just added is the last one, and PRemove matches on this key.
                 listView1.Items[listView1.Items.Count - 1].ImageKey = pList[i];
             }
+            listView1.Width = listView1.Items.Count * 18;
             this.Width = listView1.Left + listView1.Width;
         }
         public void PAdd(string[] pList)

@@ -103,6 +103,19 @@ namespace QQGameRecord.Tests
         }
 
         [Fact]
+        public void PAddListWidensTheListAndTheForm()
+        {
+            form.PShow(Deck(2));
+            form.PAdd(new List<string> { "RJ" });
+            Assert.Equal(new[] { "S2", "S3", "RJ" }, Keys());
+            Assert.Equal(54, list.Width);
+            Assert.Equal(list.Left + 54, form.Width);
+
+            form.PAdd(new List<string> { "BJ" });
+            Assert.Equal(new[] { list.Left + 36, list.Left + 54 }, Dividers().Select(d => d.Left).OrderBy(x => x));
+        }
+
+        [Fact]
         public void PRemoveListTakesTheFirstMatchPerKeyAndReturnsToOneRowUnderForty()
         {
             List<string> cards = Deck(39);
