@@ -64,7 +64,11 @@ namespace QQGameRecord
             {
                 Control c = this.Controls[i];
                 if (c.Name.Contains("lblS_"))
+                {
                     this.Controls.Remove(c);
+                    // A removed control is not disposed with the form, so its handle is freed here.
+                    c.Dispose();
+                }
             }
         }
         //提示花色
