@@ -119,9 +119,9 @@ namespace QQGameRecord
             this.Text = "FormShow";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.FormShow_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmKeyStatus_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmKeyStatus_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FrmKeyStatus_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FormShow_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormShow_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FormShow_MouseUp);
             this.ResumeLayout(false);
 
         }

@@ -231,7 +231,7 @@ namespace QQGameRecord
         }
 
         //程序拖动
-        private void FrmKeyStatus_MouseDown(object sender, MouseEventArgs e)
+        private void FormShow_MouseDown(object sender, MouseEventArgs e)
         {
             // Control.MousePosition is in screen coordinates, so the form moving under the cursor
             // does not affect the delta.
@@ -242,7 +242,7 @@ namespace QQGameRecord
                 ptFormPos = this.Location;
             }
         }
-        private void FrmKeyStatus_MouseMove(object sender, MouseEventArgs e)
+        private void FormShow_MouseMove(object sender, MouseEventArgs e)
         {
             if (bDrag)
             {
@@ -257,7 +257,7 @@ namespace QQGameRecord
                 ptMouseCurrentPos = ptMouseNewPos;
             }
         }
-        private void FrmKeyStatus_MouseUp(object sender, MouseEventArgs e)
+        private void FormShow_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
